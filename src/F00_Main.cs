@@ -188,6 +188,9 @@ namespace WelraVia
             f.ShowDialog();
             f.Dispose();
 
+            // 監視で鳴らすファイル名を設定し直す
+            this.SetMidFile();
+
         }
 
         /// <summary>
