@@ -138,6 +138,12 @@ namespace WelraVia
         /// <param name="e"></param>
         private void Form_Resize(object sender, EventArgs e)
         {
+            // 画面の作成中（フォントによる自動スケーリング）のサイズは保存しない
+            if (!this.IsHandleCreated)
+            {
+                return;
+            }
+
             // This saves on every resize event, including while the user is still dragging.
             Properties.Settings.Default.F00Size = this.Size;
             Properties.Settings.Default.Save();
