@@ -138,8 +138,8 @@ namespace WelraVia
         /// <param name="e"></param>
         private void Form_Resize(object sender, EventArgs e)
         {
-            // 画面の作成中（フォントによる自動スケーリング）のサイズは保存しない
-            if (!this.IsHandleCreated)
+            // 画面の作成中（フォントによる自動スケーリング）と最小化のサイズは保存しない
+            if (!this.IsHandleCreated || this.WindowState == FormWindowState.Minimized)
             {
                 return;
             }
