@@ -24,7 +24,7 @@ namespace WelraVia
 
         /// <summary>
         /// This list is handed to the watch window as the set of messages already seen.
-        /// ShowMailList only ever appends to it, so IDs build up across repeated listings.
+        /// ShowMailList clears it and fills it with the IDs of the current listing.
         /// </summary>
         private List<string> _lstMsgID = new List<string>();
 
@@ -401,6 +401,7 @@ namespace WelraVia
             }
                
             _dt.Rows.Clear();
+            _lstMsgID.Clear();
             bool visConnect = true;
 
             // メール取得
