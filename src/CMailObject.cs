@@ -210,7 +210,8 @@ namespace WelraVia
         private string HeaderDecode(string vsrc)
         {
             // Only encoded words such as =?charset?B?...?= are replaced; plain text passes through
-            // unchanged.
+            // unchanged. Whitespace between two encoded words, as left by folding, is dropped.
+            vsrc = Regex.Replace(vsrc, @"\?=\s+=\?", "?==?");
             return Regex.Replace(vsrc, @"=\?([^\?]+)\?([qQbB])\?([^\?]+)\?=", new MatchEvaluator(HeaderReplacer));
         }
 
