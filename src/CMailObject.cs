@@ -86,16 +86,16 @@ namespace WelraVia
             {
                 // Bad Base64 yields an empty array, so the encoded word decodes to an empty
                 // string.
-                return Convert.FromBase64String(string.Empty);
+                return new byte[0];
             }
         }
 
         /// <summary>
-        /// QueueEncodeされた文字列をデコード
+        /// Qエンコード（Quoted-Printable）された文字列をデコード
         /// </summary>
         /// <param name="vsrc">デコードする文字列</param>
         /// <returns></returns>
-        private static byte[] QueueDecode(string vsrc)
+        private static byte[] QuotedPrintableDecode(string vsrc)
         {
             // The output can never be longer than the input, because "=XX" becomes one byte; the
             // array is trimmed at the end.
@@ -113,7 +113,6 @@ namespace WelraVia
                         {
                             // This throws when fewer than two characters follow "=", so a trailing
                             // "=" is skipped without advancing j.
-                            vsrc.Substring(j + 1, 2);
                             ret[i] = Convert.ToByte(vsrc.Substring(j + 1, 2), 16);
                             j += 2;
                         }
@@ -154,7 +153,7 @@ namespace WelraVia
             {
                 // Encoding.GetEncoding throws for an unknown charset; MailObjList catches this and
                 // drops the whole message.
-                return Encoding.GetEncoding(codeSet).GetString(QueueDecode(encoded));
+                return Encoding.GetEncoding(codeSet).GetString(QuotedPrintableDecode(encoded));
             }
 
             return Encoding.GetEncoding(codeSet).GetString(Base64Decode(encoded));
