@@ -117,8 +117,7 @@ namespace WelraVia
 
             // バージョン情報の付加
             string appVer = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string SysName = " (Ver " + appVer + ")";
-            this.Text += SysName;
+            this.Text += " (Ver " + appVer + ")";
 
             InitializeForm();
 
@@ -288,10 +287,9 @@ namespace WelraVia
         /// <returns>除外後の文字列</returns>
         private string RemoveAddress(string vfrom)
         {
-            string from = string.Empty;
             if (vfrom == null)
             {
-                return from;
+                return string.Empty;
             }
 
             int startpos = vfrom.IndexOf("<");
@@ -300,19 +298,16 @@ namespace WelraVia
             // gives "Name".
             if (startpos < 1)          
             {
-                from = vfrom;
-                return from;
+                return vfrom;
             }
 
-            string tmp = vfrom.Substring(0, startpos).Trim();
-            if (tmp.Length == 0)
+            string name = vfrom.Substring(0, startpos).Trim();
+            if (name.Length == 0)
             {
-                from = vfrom;
-                return from;
+                return vfrom;
             }
             
-            from = tmp;
-            return from;
+            return name;
         }
 
         /// <summary>
@@ -361,7 +356,6 @@ namespace WelraVia
             }
 
             visConnect = false;
-            cpop = null;
             return;
         }
 
