@@ -33,7 +33,7 @@ namespace WelraVia
             try
             {
                 // Zero means the open worked; without it, play would have nothing to act on.
-                if (mciSendString(exec_str, null, 0, System.IntPtr.Zero) != 0)
+                if (mciSendString(exec_str, null, 0, IntPtr.Zero) != 0)
                 {
                     return false;
                 }

@@ -96,7 +96,7 @@ namespace WelraVia
                 {
 
                     //  改行だけの行となったら、ヘッダ終了
-                    if (row == string.Empty && flagHeader != false)
+                    if (row == string.Empty && flagHeader)
                     {
                         flagHeader = false;
                         continue;
