@@ -7,7 +7,7 @@ using Xunit;
 namespace WelraVia.Tests
 {
     /// <summary>
-    /// The main window's jobs (start, list, basic and sound settings, end) through its menus,
+    /// The main window (start, list, basic and sound settings, end) through its menus,
     /// against the local Dovecot of tests/pop3/start.
     /// </summary>
     public class MainTests

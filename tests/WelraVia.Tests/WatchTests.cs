@@ -8,7 +8,7 @@ using Xunit;
 namespace WelraVia.Tests
 {
     /// <summary>
-    /// The watch job: 監視 from the main window, then ticks of the watch window's timer raised by
+    /// Watching: 監視 from the main window, then ticks of the watch window's timer raised by
     /// the test against the local Dovecot.
     /// </summary>
     public class WatchTests
